@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+
+namespace Visual_Start_Meteoclimatic
+{
+    public partial class frmparametres : Form
+    {
+        public frmparametres()
+        {
+            InitializeComponent();
+        }
+        // Cada caja se guarda bajo su nombre sin "txt": nombre1..6, password1..6 y fichero1..6.
+        private void frmparametres_Load(object sender, EventArgs e)
+        {
+            Registre R = new Registre();
+            foreach (Control c in this.Controls)
+            {
+                if (c is TextBox && R.Read(c.Name.Substring(3)) != null)
+                    c.Text = R.Read(c.Name.Substring(3)).ToString();
+            }
+            chkregistrar.Checked = Convert.ToInt16(R.Read("Registrar")) == 1;
+            chkmaximo.Checked = Convert.ToInt16(R.Read("Maximo")) == 1;
+        }
+
+        private void btnguardar_Click(object sender, EventArgs e)
+        {
+            // Se guardan las seis estaciones, las vacías con texto vacío: frminici lee todas.
+            Registre R = new Registre();
+            foreach (Control c in this.Controls)
+            {
+                if (c is TextBox) R.Write(c.Name.Substring(3), c.Text);
+            }
+            R.Write("Registrar", chkregistrar.Checked ? 1 : 0);
+            R.Write("Maximo", chkmaximo.Checked ? 1 : 0);
+            this.Close();
+        }
+    }
+}
