@@ -98,6 +98,7 @@ namespace Visual_Start_Meteoclimatic
             this.salirToolStripMenuItem3.Name = "salirToolStripMenuItem3";
             this.salirToolStripMenuItem3.Size = new System.Drawing.Size(108, 22);
             this.salirToolStripMenuItem3.Text = "&Salir";
+            this.salirToolStripMenuItem3.Click += new System.EventHandler(this.salirToolStripMenuItem4_Click);
             // 
             // toolStripMenuItem3
             // 
