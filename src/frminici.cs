@@ -58,7 +58,8 @@ namespace Visual_Start_Meteoclimatic
             if (txtm.TextLength > 30000) txtm.Text = "";
             txtm.AppendText(DateTime.Now.ToString("dd/MM HH:mm:ss"));
             id = txtm.TextLength;
-            txtm.AppendText(" - " + texte + "\r");
+            // "\n" ends the line in Mono's RichTextBox too, where a lone "\r" does not.
+            txtm.AppendText(" - " + texte + "\n");
             // Colours only the new line. The timestamp before id keeps the default colour.
             txtm.Select(id, txtm.TextLength - id);
             txtm.SelectionColor = color;
@@ -89,8 +90,11 @@ namespace Visual_Start_Meteoclimatic
         }
         private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            this.Show();
+            // Restored before Show: under Mono the window manager does it a moment later, and a
+            // Show that still reads Minimized would minimise and hide the window again.
             this.WindowState = FormWindowState.Normal;
+            WaitSeconds(0.5);
+            this.Show();
         }
         private void frminici_Resize(object sender, EventArgs e)
         {
@@ -747,8 +751,9 @@ namespace Visual_Start_Meteoclimatic
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
-            this.Show();
             this.WindowState = FormWindowState.Normal;
+            WaitSeconds(0.5);
+            this.Show();
         }
 
         private void webcamToolStripMenuItem_Click(object sender, EventArgs e)
