@@ -4,7 +4,7 @@ using Microsoft.Win32;
 namespace Visual_Start_Meteoclimatic
 {
     // Los valores de la configuración, en el registro del usuario bajo una sola clave.
-    class Registre
+    public class Registre
     {
         const string clave = "Software\\Visual Start Meteoclimatic";
 

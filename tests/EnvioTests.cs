@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using Xunit;
+
+namespace Visual_Start_Meteoclimatic.Tests
+{
+    // The upload at the end of the countdown, through timer1_Tick.
+    public class EnvioTests
+    {
+        static string Md5(string texto)
+        {
+            return string.Concat(MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(texto)).Select(b => b.ToString("x2")));
+        }
+
+        // The query of a request line such as "GET http://host/?T=1;2&U=3a;X;y HTTP/1.1", by name.
+        static System.Collections.Generic.Dictionary<string, string[]> Consulta(string peticion)
+        {
+            return new Uri(peticion.Split(' ')[1]).Query.TrimStart('?').Split('&')
+                .ToDictionary(p => p.Substring(0, p.IndexOf('=')), p => p.Substring(p.IndexOf('=') + 1).Split(';'));
+        }
+
+        static string Aceptado = Ayuda.Respuesta("X-Error: 202 OK\r\n", "<p>202: OK</p>");
+
+        [Fact]
+        public void UnEnvioAceptadoLlevaLosValoresDelFichero()
+        {
+            string fichero = Ayuda.Fichero(Ayuda.Datos, DateTime.Now);
+            Ayuda.ConfigurarEstaciones(0, "Mi estación", "secreto", fichero);
+            using (var servidor = new Ayuda.Servidor(Aceptado))
+            using (frminici f = Ayuda.Abrir())
+            {
+                Ayuda.Enviar(f);
+                var q = Consulta(servidor.Peticiones.Single());
+                Assert.Equal(214, Ayuda.Base62(q["T"][0]));
+                Assert.Equal("3a", q["U"][0]);
+                Assert.Equal("ESCAT1", q["U"][1]);
+                Assert.Equal(10, q["U"][2].Length);
+                Assert.Contains(q["U"][2], Md5(Md5("secreto") + "214" + Ayuda.Campo(f, "digestKey")));
+                Assert.Contains("Envio Aceptado", Ayuda.Log(f));
+            }
+        }
+
+        [Fact]
+        public void LosFicherosQueNoSeEnvianSeRegistran()
+        {
+            string viejo = Ayuda.Fichero(Ayuda.Datos, DateTime.Now.AddHours(-2));
+            string incompleto = Ayuda.Fichero(Ayuda.Datos.Replace("*YHUV=10", ""), DateTime.Now);
+            Ayuda.ConfigurarEstaciones(0, "A", "p", "/tmp/no-existe.txt", "B", "p", viejo, "C", "p", incompleto);
+            using (frminici f = Ayuda.Abrir())
+            {
+                Ayuda.Enviar(f);
+                string log = Ayuda.Log(f);
+                Assert.Contains("/tmp/no-existe.txt  inexistente!", log);
+                Assert.Contains(viejo + "  no actualizado!", log);
+                Assert.Contains("Error en :", log);
+            }
+        }
+
+        [Fact]
+        public void LasRespuestasDeErrorDelServidorSeRegistran()
+        {
+            string fichero = Ayuda.Fichero(Ayuda.Datos, DateTime.Now);
+            Ayuda.ConfigurarEstaciones(0, "A", "mala", fichero, "B", "secreto", fichero);
+            // A 401, then a reply that says 202 but has no X-Error header.
+            using (new Ayuda.Servidor(Ayuda.Respuesta("X-Error: 401 ERR estacion o clave incorrecta\r\n", "<p>401: ERR</p>"),
+                Ayuda.Respuesta("", "<p>202: OK</p>")))
+            using (frminici f = Ayuda.Abrir())
+            {
+                Ayuda.Enviar(f);
+                string log = Ayuda.Log(f);
+                Assert.Contains("Codigo de estacion incorrecto!", log);
+                Assert.DoesNotContain("Envio Aceptado", log);
+            }
+        }
+
+        [Fact]
+        public void ReglasDeLaCodificacion()
+        {
+            string fichero = Ayuda.Fichero(Ayuda.Datos, DateTime.Now);
+            Ayuda.ConfigurarEstaciones(0, "Mi estación", "secreto", fichero);
+            using (var servidor = new Ayuda.Servidor(Aceptado))
+            using (frminici f = Ayuda.Abrir())
+            {
+                object base10 = Ayuda.Campo(f, "BASE10"), base62 = Ayuda.Campo(f, "BASE62");
+                Assert.Equal("-Z", Ayuda.Llamar(f, "BaseConvert", "-35", base10, base62));
+                Assert.Equal("", Ayuda.Llamar(f, "BaseConvert", "0", base10, base62));
+                Assert.Equal("225", Ayuda.Llamar(f, "rsentit", "SO"));
+                Assert.Equal("293", Ayuda.Llamar(f, "rsentit", "ONO"));
+
+                Ayuda.Enviar(f);
+                var q = Consulta(servidor.Peticiones.Single());
+                Assert.Equal(-45, Ayuda.Base62(q["T"][6]));   // YLTM=-4.5
+                Assert.Equal(88, Ayuda.Base62(q["H"][1]));    // DHHM=88.5 loses its decimals
+                Assert.Equal(225, Ayuda.Base62(q["W"][0]));   // AZI=SO
+                Assert.Equal(125, Ayuda.Base62(q["W"][1]));   // WND=12.5km/h
+                Assert.Equal("", q["S"][0]);                  // SUN=--- is sent as zero
+            }
+        }
+    }
+}
