@@ -43,7 +43,7 @@ namespace Visual_Start_Meteoclimatic
             // 
             // btnaceptar
             // 
-            this.btnaceptar.Location = new System.Drawing.Point(196, 64);
+            this.btnaceptar.Location = new System.Drawing.Point(276, 64);
             this.btnaceptar.Name = "btnaceptar";
             this.btnaceptar.Size = new System.Drawing.Size(87, 27);
             this.btnaceptar.TabIndex = 1;
@@ -57,7 +57,7 @@ namespace Visual_Start_Meteoclimatic
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Azure;
-            this.ClientSize = new System.Drawing.Size(300, 104);
+            this.ClientSize = new System.Drawing.Size(380, 104);
             this.Controls.Add(this.lblversion);
             this.Controls.Add(this.btnaceptar);
             this.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
