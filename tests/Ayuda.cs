@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Visual_Start_Meteoclimatic;
 using Xunit;
 
 // The forms share one UI, so the tests run one at a time.
@@ -117,17 +116,24 @@ namespace Visual_Start_Meteoclimatic.Tests
                 WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)escucha.LocalEndpoint).Port);
                 new Thread(() =>
                 {
-                    foreach (string respuesta in respuestas)
+                    try
                     {
-                        using (TcpClient c = escucha.AcceptTcpClient())
+                        foreach (string respuesta in respuestas)
                         {
-                            NetworkStream s = c.GetStream();
-                            var r = new StreamReader(s, Encoding.ASCII);
-                            lock (Peticiones) Peticiones.Add(r.ReadLine());
-                            while (r.ReadLine() != "") { }
-                            byte[] b = Encoding.ASCII.GetBytes(respuesta);
-                            s.Write(b, 0, b.Length);
+                            using (TcpClient c = escucha.AcceptTcpClient())
+                            {
+                                NetworkStream s = c.GetStream();
+                                var r = new StreamReader(s, Encoding.ASCII);
+                                lock (Peticiones) Peticiones.Add(r.ReadLine());
+                                while (r.ReadLine() != "") { }
+                                byte[] b = Encoding.ASCII.GetBytes(respuesta);
+                                s.Write(b, 0, b.Length);
+                            }
                         }
+                    }
+                    catch (SocketException)
+                    {
+                        // Dispose stops the wait for a request that never came.
                     }
                 }) { IsBackground = true }.Start();
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
@@ -15,31 +16,38 @@ namespace Visual_Start_Meteoclimatic.Tests
         }
 
         // The query of a request line such as "GET http://host/?T=1;2&U=3a;X;y HTTP/1.1", by name.
-        static System.Collections.Generic.Dictionary<string, string[]> Consulta(string peticion)
+        static Dictionary<string, string[]> Consulta(string peticion)
         {
             return new Uri(peticion.Split(' ')[1]).Query.TrimStart('?').Split('&')
                 .ToDictionary(p => p.Substring(0, p.IndexOf('=')), p => p.Substring(p.IndexOf('=') + 1).Split(';'));
         }
 
-        static string Aceptado = Ayuda.Respuesta("X-Error: 202 OK\r\n", "<p>202: OK</p>");
+        // Saves one station whose fresh file holds Ayuda.Datos, uploads it to a server that
+        // accepts it, and gives the query sent, the log and digestKey.
+        static Dictionary<string, string[]> EnviarDatos(out string log, out string clave)
+        {
+            Ayuda.ConfigurarEstaciones(0, "Mi estación", "secreto", Ayuda.Fichero(Ayuda.Datos, DateTime.Now));
+            using (var servidor = new Ayuda.Servidor(Ayuda.Respuesta("X-Error: 202 OK\r\n", "<p>202: OK</p>")))
+            using (frminici f = Ayuda.Abrir())
+            {
+                Ayuda.Enviar(f);
+                log = Ayuda.Log(f);
+                clave = (string)Ayuda.Campo(f, "digestKey");
+                return Consulta(servidor.Peticiones.Single());
+            }
+        }
 
         [Fact]
         public void UnEnvioAceptadoLlevaLosValoresDelFichero()
         {
-            string fichero = Ayuda.Fichero(Ayuda.Datos, DateTime.Now);
-            Ayuda.ConfigurarEstaciones(0, "Mi estación", "secreto", fichero);
-            using (var servidor = new Ayuda.Servidor(Aceptado))
-            using (frminici f = Ayuda.Abrir())
-            {
-                Ayuda.Enviar(f);
-                var q = Consulta(servidor.Peticiones.Single());
-                Assert.Equal(214, Ayuda.Base62(q["T"][0]));
-                Assert.Equal("3a", q["U"][0]);
-                Assert.Equal("ESCAT1", q["U"][1]);
-                Assert.Equal(10, q["U"][2].Length);
-                Assert.Contains(q["U"][2], Md5(Md5("secreto") + "214" + Ayuda.Campo(f, "digestKey")));
-                Assert.Contains("Envio Aceptado", Ayuda.Log(f));
-            }
+            string log, clave;
+            var q = EnviarDatos(out log, out clave);
+            Assert.Equal(214, Ayuda.Base62(q["T"][0]));
+            Assert.Equal("3a", q["U"][0]);
+            Assert.Equal("ESCAT1", q["U"][1]);
+            Assert.Equal(10, q["U"][2].Length);
+            Assert.Contains(q["U"][2], Md5(Md5("secreto") + "214" + clave));
+            Assert.Contains("Envio Aceptado", log);
         }
 
         [Fact]
@@ -78,25 +86,21 @@ namespace Visual_Start_Meteoclimatic.Tests
         [Fact]
         public void ReglasDeLaCodificacion()
         {
-            string fichero = Ayuda.Fichero(Ayuda.Datos, DateTime.Now);
-            Ayuda.ConfigurarEstaciones(0, "Mi estación", "secreto", fichero);
-            using (var servidor = new Ayuda.Servidor(Aceptado))
-            using (frminici f = Ayuda.Abrir())
+            using (frminici f = new frminici())
             {
                 object base10 = Ayuda.Campo(f, "BASE10"), base62 = Ayuda.Campo(f, "BASE62");
                 Assert.Equal("-Z", Ayuda.Llamar(f, "BaseConvert", "-35", base10, base62));
                 Assert.Equal("", Ayuda.Llamar(f, "BaseConvert", "0", base10, base62));
                 Assert.Equal("225", Ayuda.Llamar(f, "rsentit", "SO"));
                 Assert.Equal("293", Ayuda.Llamar(f, "rsentit", "ONO"));
-
-                Ayuda.Enviar(f);
-                var q = Consulta(servidor.Peticiones.Single());
-                Assert.Equal(-45, Ayuda.Base62(q["T"][6]));   // YLTM=-4.5
-                Assert.Equal(88, Ayuda.Base62(q["H"][1]));    // DHHM=88.5 loses its decimals
-                Assert.Equal(225, Ayuda.Base62(q["W"][0]));   // AZI=SO
-                Assert.Equal(125, Ayuda.Base62(q["W"][1]));   // WND=12.5km/h
-                Assert.Equal("", q["S"][0]);                  // SUN=--- is sent as zero
             }
+            string log, clave;
+            var q = EnviarDatos(out log, out clave);
+            Assert.Equal(-45, Ayuda.Base62(q["T"][6]));   // YLTM=-4.5
+            Assert.Equal(88, Ayuda.Base62(q["H"][1]));    // DHHM=88.5 loses its decimals
+            Assert.Equal(225, Ayuda.Base62(q["W"][0]));   // AZI=SO
+            Assert.Equal(125, Ayuda.Base62(q["W"][1]));   // WND=12.5km/h
+            Assert.Equal("", q["S"][0]);                  // SUN=--- is sent as zero
         }
     }
 }
