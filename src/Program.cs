@@ -10,7 +10,7 @@ namespace Visual_Start_Meteoclimatic
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // Sin estaciones configuradas frminici se cierra al cargar: primero la configuración.
+            // With no station saved frminici closes during Load, so the settings come first.
             if (new Registre().Read("Password1") == null) Application.Run(new frmparametres());
             Application.Run(new frminici());
         }

@@ -3,13 +3,13 @@ using Microsoft.Win32;
 
 namespace Visual_Start_Meteoclimatic
 {
-    // Los valores de la configuración, en el registro del usuario bajo una sola clave.
+    // The settings, in the current user's registry under one key.
     public class Registre
     {
         const string clave = "Software\\Visual Start Meteoclimatic";
 
-        // El registro de Windows no distingue mayúsculas en los nombres y el de Mono sí:
-        // se busca el nombre ya guardado sin distinguirlas ("Password1" y "password1").
+        // Names in the Windows registry ignore case and Mono's registry does not, so the name
+        // already saved is looked up without regard to case ("Password1" and "password1").
         private string Nombre(RegistryKey k, string nombre)
         {
             foreach (string n in k.GetValueNames())

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Visual_Start_Meteoclimatic
 {
-    // Ventana de la webcam: su opción de menú está oculta y no se sabe qué muestra.
+    // The webcam window: its menu item is hidden and nothing says what it shows.
     public class Webcam : Form
     {
         public Webcam()

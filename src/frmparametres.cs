@@ -9,7 +9,7 @@ namespace Visual_Start_Meteoclimatic
         {
             InitializeComponent();
         }
-        // Cada caja se guarda bajo su nombre sin "txt": nombre1..6, password1..6 y fichero1..6.
+        // Each box is saved under its name without "txt": nombre1..6, password1..6, fichero1..6.
         private void frmparametres_Load(object sender, EventArgs e)
         {
             Registre R = new Registre();
@@ -24,7 +24,7 @@ namespace Visual_Start_Meteoclimatic
 
         private void btnguardar_Click(object sender, EventArgs e)
         {
-            // Se guardan las seis estaciones, las vacías con texto vacío: frminici lee todas.
+            // All six slots are saved, unused ones as empty text, because frminici reads them all.
             Registre R = new Registre();
             foreach (Control c in this.Controls)
             {

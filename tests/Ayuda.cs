@@ -28,17 +28,14 @@ namespace Visual_Start_Meteoclimatic.Tests
             for (int i = 0; i < pares.Length; i += 2) R.Write((string)pares[i], pares[i + 1]);
         }
 
-        // One station in slot 1 and empty slots 2 to 6, as frmparametres saves them.
+        // The given stations, as name, password and file each, from slot 1 on, and the slots
+        // after them empty, as frmparametres saves them.
         public static void ConfigurarEstaciones(int registrar, params string[] estaciones)
         {
             var pares = new List<object> { "Registrar", registrar, "Maximo", 0 };
-            for (int n = 1; n <= 6; n++)
-            {
-                int k = (n - 1) * 3;
-                pares.AddRange(new object[] { "nombre" + n, k < estaciones.Length ? estaciones[k] : "",
-                    "password" + n, k < estaciones.Length ? estaciones[k + 1] : "",
-                    "fichero" + n, k < estaciones.Length ? estaciones[k + 2] : "" });
-            }
+            string[] campos = { "nombre", "password", "fichero" };
+            for (int k = 0; k < 18; k++)
+                pares.AddRange(new object[] { campos[k % 3] + (k / 3 + 1), k < estaciones.Length ? estaciones[k] : "" });
             Configurar(pares.ToArray());
         }
 
