@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stand-in for the upload server, which can't be reached from here. It answers the GET that
-# frminici.Enviar sends on 127.0.0.1, checks it as the real one would and prints what it accepts.
+# frminici.Enviar sends on 127.0.0.1, checks it by what that side implies and prints what it accepts.
 # Use: python3 stubs/servidor.py PORT DIGEST_KEY CODE:PASSWORD [CODE:PASSWORD ...]
 import hashlib, sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
@@ -25,7 +25,8 @@ def decode(text):
 
 
 def md5(text):
-    return hashlib.md5(text.encode("ascii")).hexdigest()
+    # As GetMD5's ASCIIEncoding, which turns other characters into "?".
+    return hashlib.md5(text.encode("ascii", "replace")).hexdigest()
 
 
 def check(query, key, stations):
