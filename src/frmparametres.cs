@@ -15,8 +15,7 @@ namespace Visual_Start_Meteoclimatic
             Registre R = new Registre();
             foreach (Control c in this.Controls)
             {
-                if (c is TextBox && R.Read(c.Name.Substring(3)) != null)
-                    c.Text = R.Read(c.Name.Substring(3)).ToString();
+                if (c is TextBox) c.Text = Convert.ToString(R.Read(c.Name.Substring(3)));
             }
             chkregistrar.Checked = Convert.ToInt16(R.Read("Registrar")) == 1;
             chkmaximo.Checked = Convert.ToInt16(R.Read("Maximo")) == 1;
