@@ -23,8 +23,8 @@ namespace Visual_Start_Meteoclimatic.Tests
         // Empties the settings, then saves the given name/value pairs through Registre.
         public static void Configurar(params object[] pares)
         {
-            Registry.CurrentUser.DeleteSubKeyTree("Software\\Visual Start Meteoclimatic", false);
             Registre R = new Registre();
+            Registry.CurrentUser.DeleteSubKeyTree((string)Campo(R, "clave"), false);
             for (int i = 0; i < pares.Length; i += 2) R.Write((string)pares[i], pares[i + 1]);
         }
 
