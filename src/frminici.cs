@@ -292,9 +292,13 @@ namespace Visual_Start_Meteoclimatic
                                 // that contain an "=".
                                 if (i > 3)
                                 {
+                                    // Humidity and wind direction are sent as whole numbers, as the
+                                    // "HM" fields are, so they too must lose their decimals.
+                                    string nombre = value.Substring(0, value.IndexOf("="));
+                                    bool entero = nombre.IndexOf("HM") >= 0 || nombre == "HUM" || nombre == "AZI";
                                     if (VALORS.Rows[0][i].ToString().IndexOf(".") > 0)
                                     {
-                                        if (value.Substring(0, value.IndexOf("=")).IndexOf("HM") < 0)
+                                        if (!entero)
                                         {
                                             // Keeps one digit after the point: "21.47" becomes
                                             // "21.4" (a cut, not a rounding). A value ending in
@@ -304,16 +308,16 @@ namespace Visual_Start_Meteoclimatic
                                         }
                                         else
                                         {
-                                            // Fields whose name contains "HM" lose all decimals,
-                                            // because BaseConvert only accepts whole numbers and
-                                            // those fields are converted without multiplying by
-                                            // ten.
+                                            // Fields whose name contains "HM", HUM and AZI lose
+                                            // all decimals, because BaseConvert only accepts whole
+                                            // numbers and those fields are converted without
+                                            // multiplying by ten.
                                             VALORS.Rows[0][i] = VALORS.Rows[0][i].ToString().Substring(0, VALORS.Rows[0][i].ToString().IndexOf("."));
                                         }
                                     }
                                     if (VALORS.Rows[0][i].ToString().IndexOf(",") > 0)
                                     {
-                                        if (value.Substring(0, value.IndexOf("=")).IndexOf("HM") < 0)
+                                        if (!entero)
                                         {
                                             VALORS.Rows[0][i] = VALORS.Rows[0][i].ToString().Substring(0, VALORS.Rows[0][i].ToString().IndexOf(",") + 2);
                                         }

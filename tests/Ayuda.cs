@@ -95,7 +95,7 @@ namespace Visual_Start_Meteoclimatic.Tests
 
         // A station's data file: four untrimmed entries, then the fields that Enviar reads.
         public const string Datos = "*VER=DATA2*COD=ESCAT1*SIG=VCS*UPD=13-12-2026 22:45*TMP=21.47*DHTM=24.1*DLTM=12.3*MHTM=28.0*MLTM=5.2*YHTM=38.9*YLTM=-4.5"
-            + "*HUM=65*DHHM=88.5*DLHM=40*MHHM=99*MLHM=20*YHHM=100*YLHM=10*BAR=1013.2*DHBR=1015.0*DLBR=1010.1*MHBR=1030.4*MLBR=990.7*YHBR=1040.0*YLBR=980.2"
+            + "*HUM=65.7*DHHM=88.5*DLHM=40*MHHM=99*MLHM=20*YHHM=100*YLHM=10*BAR=1013.2*DHBR=1015.0*DLBR=1010.1*MHBR=1030.4*MLBR=990.7*YHBR=1040.0*YLBR=980.2"
             + "*AZI=SO*WND=12.5km/h*WRUN=120.3*DGST=45.2*MGST=80.1*YGST=110.4*DPCP=0.0*MPCP=23.4*YPCP=456.7*SUN=---*DSUN=5.5*MSUN=120*YSUN=2000"
             + "*UVI=3*DHUV=5*MHUV=8*YHUV=10*\r\n";
 

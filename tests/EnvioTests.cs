@@ -98,6 +98,7 @@ namespace Visual_Start_Meteoclimatic.Tests
             var q = EnviarDatos(out log, out clave);
             Assert.Equal(-45, Ayuda.Base62(q["T"][6]));   // YLTM=-4.5
             Assert.Equal(88, Ayuda.Base62(q["H"][1]));    // DHHM=88.5 loses its decimals
+            Assert.Equal(65, Ayuda.Base62(q["H"][0]));    // HUM=65.7 too
             Assert.Equal(225, Ayuda.Base62(q["W"][0]));   // AZI=SO
             Assert.Equal(125, Ayuda.Base62(q["W"][1]));   // WND=12.5km/h
             Assert.Equal("", q["S"][0]);                  // SUN=--- is sent as zero
