@@ -675,42 +675,45 @@ namespace Visual_Start_Meteoclimatic
             {
                 missatge(text, Color.Green);
             }
-            // The status code is looked for anywhere past the first character of the body. IndexOf
-            // > 0 misses a body that starts with the code.
-            if (text.IndexOf("202:") > 0)
+            // The status code is looked for anywhere in the body.
+            if (text.IndexOf("202:") >= 0)
             {
                 if (errorstring.IndexOf("ERR") > 0)
                     missatge(errorstring, Color.Red);
                 missatge("Envio Aceptado", Color.Green);
                 iserror = false;
             }
-            else if (text.IndexOf("401:") > 0)
+            else if (text.IndexOf("401:") >= 0)
             {
                 missatge("Codigo de estacion incorrecto!\n" + errorstring, Color.Red);
                 iserror = true;
             }
 
-            else if (text.IndexOf("212:") > 0)
+            else if (text.IndexOf("212:") >= 0)
             {
                 missatge("Variables mal formadas o falta alguna!\n" + errorstring, Color.Red);
                 iserror = true;
             }
-            else if (text.IndexOf("409:") > 0)
+            else if (text.IndexOf("409:") >= 0)
             {
                 missatge("Envio de datos con demasiada frecuencia ( la estacion no aparecerá en el mapa)\n" + errorstring, Color.Red);
                 iserror = true;
             }
-            else if (text.IndexOf("500:") > 0)
+            else if (text.IndexOf("500:") >= 0)
             {
                 missatge("Error interno del servidor\n" + errorstring, Color.Red);
                 iserror = true;
             }
-            else if (text.IndexOf("406:") > 0)
+            else if (text.IndexOf("406:") >= 0)
             {
                 missatge("Valores fuera de rango!\n" + errorstring, Color.Red);
                 iserror = true;
             }
-            else missatge("Error desconocido\n" + errorstring, Color.Red);
+            else
+            {
+                missatge("Error desconocido\n" + errorstring, Color.Red);
+                iserror = true;
+            }
             return iserror;
         }
         #endregion
