@@ -221,19 +221,20 @@ namespace Visual_Start_Meteoclimatic
         }
         private void Enviar(string estacio, string password, string fitxer)
         {
-            FileInfo fileInfo = new FileInfo(fitxer);
-            // For a missing file, FileInfo gives a LastWriteTime in 1601, so dias is huge. The
-            // File.Exists check below still runs first.
-            DateTime dateTime = fileInfo.LastWriteTime;
-            TimeSpan diferencia = DateTime.Now - dateTime;
-            long horas = diferencia.Hours;
-            long dias = diferencia.Days;
-            Random r = new Random();
             // Each field writes its own name and raw value here before it is encoded, so the catch
             // block can report which field failed.
             string valor = "";
             try
             {
+                // An empty path makes FileInfo throw, so it is built inside the try as well.
+                FileInfo fileInfo = new FileInfo(fitxer);
+                // For a missing file, FileInfo gives a LastWriteTime in 1601, so dias is huge. The
+                // File.Exists check below still runs first.
+                DateTime dateTime = fileInfo.LastWriteTime;
+                TimeSpan diferencia = DateTime.Now - dateTime;
+                long horas = diferencia.Hours;
+                long dias = diferencia.Days;
+                Random r = new Random();
                 if (File.Exists(fitxer))
                 {
                     // Fresh means under one hour old. Hours and Days are both 0 only when the time

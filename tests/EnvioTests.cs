@@ -55,7 +55,7 @@ namespace Visual_Start_Meteoclimatic.Tests
         {
             string viejo = Ayuda.Fichero(Ayuda.Datos, DateTime.Now.AddHours(-2));
             string incompleto = Ayuda.Fichero(Ayuda.Datos.Replace("*YHUV=10", ""), DateTime.Now);
-            Ayuda.ConfigurarEstaciones(0, "A", "p", "/tmp/no-existe.txt", "B", "p", viejo, "C", "p", incompleto);
+            Ayuda.ConfigurarEstaciones(0, "A", "p", "/tmp/no-existe.txt", "B", "p", viejo, "C", "p", incompleto, "D", "p", "");
             using (frminici f = Ayuda.Abrir())
             {
                 Ayuda.Enviar(f);
@@ -63,6 +63,7 @@ namespace Visual_Start_Meteoclimatic.Tests
                 Assert.Contains("/tmp/no-existe.txt  inexistente!", log);
                 Assert.Contains(viejo + "  no actualizado!", log);
                 Assert.Contains("Error en :", log);
+                Assert.True(((System.Windows.Forms.Timer)Ayuda.Campo(f, "timer1")).Enabled);   // the countdown goes on
             }
         }
 
