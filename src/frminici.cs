@@ -70,7 +70,7 @@ namespace Visual_Start_Meteoclimatic
             string logfile = Application.StartupPath + "\\" + DateTime.Now.ToString("yyyyMM") + ".log";
             if (escribirfichero)
             {
-                if (File.Exists(Application.StartupPath + "\\" + DateTime.Now.ToString("yyyyMM") + ".log"))
+                if (File.Exists(logfile))
                 {
                     StreamWriter w = File.AppendText(logfile);
                     w.WriteLine(DateTime.Now.ToString("dd/MM HH:mm:ss") + " - " + texte);
@@ -329,7 +329,7 @@ namespace Visual_Start_Meteoclimatic
                                     }
                                     else
                                     {
-                                        if (value.Substring(0, value.IndexOf("=")).IndexOf("AZI") < 0)
+                                        if (nombre.IndexOf("AZI") < 0)
                                         {
                                             string numsstring = "-0123456789,.";
                                             // Walks from the last character back to the second and
