@@ -340,7 +340,7 @@ namespace Visual_Start_Meteoclimatic
                                             // of the list.
                                             for (int j = VALORS.Rows[0][i].ToString().Length; j > 1; --j)
                                             {
-                                                if (numsstring.IndexOf(VALORS.Rows[0][i].ToString().Substring(j - 1, 1).ToString()) <= 0)
+                                                if (numsstring.IndexOf(VALORS.Rows[0][i].ToString().Substring(j - 1, 1)) <= 0)
                                                     VALORS.Rows[0][i] = VALORS.Rows[0][i].ToString().Substring(0, j - 1);
                                             }
                                         }
@@ -352,7 +352,7 @@ namespace Visual_Start_Meteoclimatic
                                             string numsstring = "-0123456789,.NSEWO";
                                             for (int j = VALORS.Rows[0][i].ToString().Length; j > 1; --j)
                                             {
-                                                if (numsstring.IndexOf(VALORS.Rows[0][i].ToString().Substring(j - 1, 1).ToString()) <= 0)
+                                                if (numsstring.IndexOf(VALORS.Rows[0][i].ToString().Substring(j - 1, 1)) <= 0)
                                                     VALORS.Rows[0][i] = VALORS.Rows[0][i].ToString().Substring(0, j - 1);
                                             }
                                         }
@@ -371,7 +371,7 @@ namespace Visual_Start_Meteoclimatic
                         // times ten, then digestKey), as lowercase hex. The temperature is the
                         // value after trimming, so the string the server hashes must match this
                         // one exactly.
-                        string codi = GetMD5(GetMD5(password) + ((Convert.ToSingle(VALORS.Rows[0]["TMP"]) * 10).ToString() + digestKey));
+                        string codi = GetMD5(GetMD5(password) + (Convert.ToSingle(VALORS.Rows[0]["TMP"]) * 10).ToString() + digestKey);
                         // Takes a random 10-character window of the 32-character hex digest. The
                         // start ranges over 0..21 because Next's upper bound is exclusive, so the
                         // window never runs past the end.
@@ -500,7 +500,7 @@ namespace Visual_Start_Meteoclimatic
 
                         // The text in U holds the station code from the file and the random slice
                         // of the digest. The server gets the password only inside the hash.
-                        string U = ("3a" + ";" + VALORS.Rows[0]["COD"].ToString() + ";" + codi.ToLower());
+                        string U = "3a" + ";" + VALORS.Rows[0]["COD"].ToString() + ";" + codi.ToLower();
                         string fullURL = "T=" + T + "&H=" + H + "&B=" + B + "&W=" + W + "&P=" + P + "&S=" + S + "&V=" + V + "&U=" + U;
                         if (regmaximo) missatge("Enviando:  " + fullURL + "  ", Color.Green);
                         bool iserror = EnviarHttp(servidor + "?" + fullURL, 10);
@@ -554,7 +554,6 @@ namespace Visual_Start_Meteoclimatic
                 number = number.Substring(1);
                 b = "-";
             }
-            int longitud;
             String value;
             int index;
 
@@ -583,10 +582,9 @@ namespace Visual_Start_Meteoclimatic
         {
             MD5CryptoServiceProvider md5CryptoService = new MD5CryptoServiceProvider();
             ASCIIEncoding encoding = new ASCIIEncoding();
-            byte[] buffer = null;
             StringBuilder strBuilder = new StringBuilder();
 
-            buffer = md5CryptoService.ComputeHash(encoding.GetBytes(str));
+            byte[] buffer = md5CryptoService.ComputeHash(encoding.GetBytes(str));
 
             for (int i = 0; i < buffer.Length; i++)
                 strBuilder.AppendFormat("{0:x2}", buffer[i]);
@@ -595,12 +593,10 @@ namespace Visual_Start_Meteoclimatic
         }
         private bool IsNumeric(Object Expression)
         {
-            bool isNum;
             double retNum;
             // Invariant culture and NumberStyles.Any, so "2" counts as numeric but a compass
             // letter like "N" does not.
-            isNum = Double.TryParse(Convert.ToString(Expression), System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out retNum);
-            return isNum;
+            return Double.TryParse(Convert.ToString(Expression), System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out retNum);
         }
         private string rsentit(string winddir)
         {
@@ -649,7 +645,7 @@ namespace Visual_Start_Meteoclimatic
                 if (regmaximo)
                 {
                     for (int j = 0; j < httpWebResponse.Headers.Count; j++)
-                        missatge(httpWebResponse.Headers.Keys[j].ToString() + ":" + httpWebResponse.Headers[j].ToString(), Color.Green);
+                        missatge(httpWebResponse.Headers.Keys[j] + ":" + httpWebResponse.Headers[j], Color.Green);
                 }
                 // The X-Error header is expected. If it is missing, the indexer gives null and
                 // ToString throws, which the catch treats as a failed upload.
