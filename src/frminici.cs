@@ -18,7 +18,7 @@ namespace Visual_Start_Meteoclimatic
         string digestKey = "DIGEST_KEY_PLACEHOLDER";
         const string BASE10 = "0123456789";
         const string BASE16 = "0123456789ABCDEF";
-        const string BASE32 = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+        const string BASE36 = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
         const string BASE62 = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
         string separador = ",";
         string est1;
@@ -546,13 +546,13 @@ namespace Visual_Start_Meteoclimatic
         private string BaseConvert(String number, String fromdigits, String todigits)
         {
             Application.DoEvents();
-            string b = "";
+            string signo = "";
             // An empty number makes Substring throw. Callers reach this only through ToString of a
             // float or a non-empty cell.
             if (number.Substring(0, 1) == "-")
             {
                 number = number.Substring(1);
-                b = "-";
+                signo = "-";
             }
             String value;
             int index;
@@ -572,9 +572,9 @@ namespace Visual_Start_Meteoclimatic
                 chconv = todigits.Substring(index, 1) + chconv;
                 result /= todigits.Length;
             }
-            if (b.Trim() != "")
+            if (signo.Trim() != "")
             {
-                chconv = b + chconv;
+                chconv = signo + chconv;
             }
             return chconv;
         }
